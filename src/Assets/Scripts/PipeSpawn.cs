@@ -19,10 +19,10 @@ public class PipeSpawn : MonoBehaviour
 
     void spawnpip()
     {
-        float highestpos = transform.position.y - offset;
-        float lowestpos = transform.position.y + offset;
+        float lowestpos = transform.position.y - offset;
+        float highestpos = transform.position.y + offset;
 
-        Instantiate(pipe, new Vector3 (transform.position.x, Random.Range(highestpos, lowestpos),0), transform.rotation);
+        Instantiate(pipe, new Vector3 (transform.position.x, Random.Range(lowestpos, highestpos),0), transform.rotation);
 
     }
 
