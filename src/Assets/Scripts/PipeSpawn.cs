@@ -7,7 +7,7 @@ public class PipeSpawn : MonoBehaviour
     public float offset = 5;
 
     public GameObject pipe;
-    private float timerate =0;
+    private float timer =0;
 
     private float backtime = 0;
     
@@ -29,12 +29,12 @@ public class PipeSpawn : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (timerate < spawnrate)
+        if (timer < spawnrate)
         {
-            timerate = timerate + Time.deltaTime;
+            timer = timer + Time.deltaTime;
         } else {
             spawnpip();
-            timerate = 0;
+            timer = 0;
         }
     }
 }
