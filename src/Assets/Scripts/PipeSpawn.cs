@@ -14,10 +14,10 @@ public class PipeSpawn : MonoBehaviour
     // Start is called once before the first execution of Update after the MonoBehaviour is created
     void Start()
     {
-        spawnpip();
+        spawnpipe();
     }
 
-    void spawnpip()
+    void spawnpipe()
     {
         float lowestpos = transform.position.y - offset;
         float highestpos = transform.position.y + offset;
@@ -33,7 +33,7 @@ public class PipeSpawn : MonoBehaviour
         {
             timer = timer + Time.deltaTime;
         } else {
-            spawnpip();
+            spawnpipe();
             timer = 0;
         }
     }
