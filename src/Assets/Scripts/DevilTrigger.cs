@@ -20,7 +20,7 @@ public class DevilTrigger : MonoBehaviour
     {
         if (collision.gameObject.layer==3)
         {
-            logic.addscor();
+            logic.addscore();
         }
     }
 }

@@ -13,7 +13,7 @@ public class LogicControl : MonoBehaviour
     public AudioSource coinget2;
     public AudioSource coinget3;
 
-    public void addscor()
+    public void addscore()
     {
         this.score++;
         scoretext.text = score.ToString();
